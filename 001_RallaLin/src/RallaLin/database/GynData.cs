@@ -12,11 +12,8 @@ using RallaLin.library;
 namespace RallaLin.database
 {
     [Serializable]
-    public class GynData : IGynData
+    public partial class GynData : IGynData
     {
-        // Etat d'un enregistrement de données
-        [XmlIgnore]
-        public RecordState recordState;
         // valeur de la clé primaire
         [XmlIgnore]
         public virtual int pkid
@@ -43,44 +40,42 @@ namespace RallaLin.database
         [XmlIgnore]
         public string lastError =  string.Empty;
 
+        // le [GynTable] de la classe demande-t-il les valeurs par défaut
+        private bool initDefaultValue
+        {
+            get
+            {
+                GynTableAttribute dataTable = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
+                return dataTable != null && dataTable.InitDefaultValue;
+            }
+        }
+
         #region instance constructors 
 
         public GynData()
         {
-            InitDefaultValue();
+            if (initDefaultValue) InitDefaultValue();
         }
 
         public GynData(int pkID)
         {
-            InitDefaultValue();
+            if (initDefaultValue) InitDefaultValue();
             pkid = pkID;
         }
 
         public GynData(XElement item)
         {
-            InitDefaultValue();
+            if (initDefaultValue) InitDefaultValue();
             loadFromXML(item);
         }
 
         public GynData(XElement item, XNamespace ns)
         {
-            InitDefaultValue();
+            if (initDefaultValue) InitDefaultValue();
             loadFromXML(item, ns);
         }
 
         #endregion 
-
-        public void BeginEdit()
-        {
-            if (pkid == 0)
-                recordState = RecordState.Added;
-        }
-
-        public void EndEdit()
-        {
-            if (recordState == RecordState.Idem)
-                recordState = RecordState.Modified;
-        }
 
         public void Clone(IGynData destItem)
         {
@@ -101,6 +96,13 @@ namespace RallaLin.database
                             destInfo.SetValue(destItem, srcInfo.GetValue(this, null), null);
                         }
                     }
+                }
+                // Liste des champs publics de la classe
+                foreach (FieldInfo srcField in GetType().GetFields(BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance))
+                {
+                    FieldInfo destField = destItem.GetType().GetFields(BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance).FirstOrDefault(t => t.Name == srcField.Name);
+                    if (destField != null)
+                        destField.SetValue(destItem, srcField.GetValue(this));
                 }
             }
             catch (Exception) 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using RallaLin.util;
 using System.Data.Common;
 using System.Windows.Forms;
 using System.Drawing;

@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using System.Data;
 using System.Data.Common;
 using System.Xml.Serialization;
-using RallaLin.gyncore.service;
 
 namespace RallaLin.database
 {

@@ -5,17 +5,14 @@ using System.Xml.Serialization;
 using System.Data;
 using System.Data.Common;
 using RallaLin.database;
-using RallaLin.gyncore.db;
 using System.Xml.Linq;
 using System.Data.OleDb;
 using System.Xml;
 using System.IO;
-using RallaLin.gyncore.migrate;
-using RallaLin.gyncore.service;
 
 namespace RallaLin.database
 {
-    public class GynData : IGynData
+    public partial class GynData
     {
         //--------------------------
         //      PROPERTES
@@ -30,10 +27,6 @@ namespace RallaLin.database
         [XmlIgnore]
         public virtual string keyName { get { return _keyName; } }
 
-        private int _pkid = 0;
-        [XmlIgnore]
-        public virtual int pkid { get { return _pkid; } set { _pkid = value; } }
-
         [XmlIgnore]
         public RecordState recordState = RecordState.Unchanged;
         [XmlIgnore]
@@ -44,21 +37,6 @@ namespace RallaLin.database
         //      CONSTRUCTEURS
         //--------------------------
         #region constructeurs
-        public GynData()
-        {
-            
-        }
-
-        public GynData(int pkID)
-        {
-            this.pkid = pkID;
-        }
-
-        public GynData(XElement item)
-        {
-            loadFromXML(item);
-        }
-
         public GynData(Connexion pCnx)
         {
             cnx = pCnx;
@@ -120,37 +98,6 @@ namespace RallaLin.database
         {
             if (recordState == RecordState.Unchanged)
                 recordState = RecordState.Modified;
-        }
-
-        /// <summary>
-        /// cloner les informations de l'objet courant dans la propriété d'un autre object
-        /// </summary>
-        public void Clone(IGynData destItem)
-        {
-            try
-            {
-                System.Reflection.FieldInfo[] srcFields;
-                srcFields = this.GetType().GetFields(
-                    System.Reflection.BindingFlags.Public |
-                    System.Reflection.BindingFlags.DeclaredOnly |
-                    System.Reflection.BindingFlags.Instance);
-
-                foreach (var srcInfo in srcFields)
-                {
-                    System.Reflection.FieldInfo[] destFields;
-                    destFields = destItem.GetType().GetFields(
-                        System.Reflection.BindingFlags.Public |
-                          System.Reflection.BindingFlags.DeclaredOnly |
-                          System.Reflection.BindingFlags.Instance);
-                    var destInfo = destFields.FirstOrDefault(t => t.Name == srcInfo.Name);
-                    if (destInfo != null)
-                        destInfo.SetValue(destItem, srcInfo.GetValue(this));
-                }
-            }
-            catch (Exception ex)
-            {
-                throw;
-            }
         }
 
         /// <summary>
@@ -333,7 +280,7 @@ namespace RallaLin.database
                 {
                     if (cnx.DatabaseProvider == "Devart.Data.MySql")
                     {
-                        objCmd.CommandText += ";SELECT LAST_INSERT_ID()";
+                        objCmd.CommandText += ";" + cnx.LastInsertIdCommand;
                         this.pkid = (int)((Int64)objCmd.ExecuteScalar());
                     }
                     else if (cnx.DatabaseProvider == "FirebirdSql.Data.FirebirdClient")
@@ -363,33 +310,10 @@ namespace RallaLin.database
         /// </summary>
         public virtual bool loadFromXML(XElement item)
         {
-            return true;
+            return loadFromXML(item, null);
         }
         #endregion
 
-        //--------------------------
-        //      I/O
-        //--------------------------
-        #region I/O
-
-        // récupère les données sérialisées au format XML
-        public string ToXML()
-        {
-            using (StringWriter stringWriter = new StringWriter())
-            {
-                XmlWriterSettings settingFact = new XmlWriterSettings();
-                settingFact.OmitXmlDeclaration = true;
-                XmlWriter writer = XmlWriter.Create(stringWriter, settingFact);
-                XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
-                namespaces.Add(string.Empty, string.Empty);
-
-                XmlSerializer serializer = new XmlSerializer(this.GetType());
-                serializer.Serialize(writer, this, namespaces);
-
-                return stringWriter.ToString();
-            }
-        }
-        #endregion
     }
 
 

@@ -5,7 +5,7 @@ using System.Data.Common;
 using RallaLin.library;
 
 namespace RallaLin.database {
-    public class Connexion {
+    public partial class Connexion {
         public DbConnection gynCnx;
         public string connectionString;
         public string DatabaseProvider;

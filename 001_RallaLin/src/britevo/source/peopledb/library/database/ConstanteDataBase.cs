@@ -4,7 +4,7 @@ using RallaLin.library;
 using System.Xml.Linq;
 
 namespace RallaLin.database {
-    public interface IGynData {
+    public partial interface IGynData {
         bool loadFromXML(XElement item, XNamespace ns = null);
 
         string ToXML();
