@@ -8,7 +8,11 @@ using System.Xml.Serialization;
 namespace RallaLin.database {
 	// ORD_LIGNE_MOMENT_PRISE
 	public class ORD_LIGNE_MOMENT_PRISE : GynData, IGynData {
+		[XmlIgnore]
 		public TimeSpan heure_prise;  // heure_prise
+		// XmlSerializer écrit un TimeSpan vide : en XML, l'heure passe en texte
+		[XmlElement("heure_prise")]
+		public string heure_prise_xml { get { return heure_prise.ToString(); } set { heure_prise = TimeSpan.Parse(value); } }
 		
 		private static string _tableName = "ORD_LIGNE_MOMENT_PRISE";
 		private static string _keyName = "code_ligne_moment_prise";

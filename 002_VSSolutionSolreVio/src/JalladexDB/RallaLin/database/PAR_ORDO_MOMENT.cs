@@ -8,7 +8,11 @@ using System.Xml.Serialization;
 namespace RallaLin.database {
 	// PAR_ORDO_MOMENT
 	public class PAR_ORDO_MOMENT : GynData, IGynData {
+		[XmlIgnore]
 		public TimeSpan heure;  // heure
+		// XmlSerializer écrit un TimeSpan vide : en XML, l'heure passe en texte
+		[XmlElement("heure")]
+		public string heure_xml { get { return heure.ToString(); } set { heure = TimeSpan.Parse(value); } }
 		
 		private static string _tableName = "PAR_ORDO_MOMENT";
 		private static string _keyName = "code_moment";
