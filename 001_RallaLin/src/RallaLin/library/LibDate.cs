@@ -174,7 +174,7 @@ namespace RallaLin.library
                 }
             }
             span.totalDays = (int)(date2 - date1).TotalDays;
-            span.totalMonths = ((int)(date2 - date1).TotalDays) / 12;
+            span.totalMonths = years * 12 + months;
             span.totalWeeks = (int)((date2 - date1).TotalDays / 7.0);
             return span;
         }
