@@ -78,7 +78,8 @@ namespace RallaLin.database {
         }
 
         public static void Recette_Delete(int code_recette) {
-            
+            foreach (string table in new string[] { "RCT_LIGNE_RECETTE", "RCT_REGLEMENT", "RCT_RECETTE" })
+                GynData.cnx.ExecuteNonQuery("delete from " + table + " where code_recette = " + code_recette, null);
         }
     }
     public class ListItem {
