@@ -132,7 +132,7 @@ namespace RallaLin.database
             List<ANT_CATEGORIE> categs = new List<ANT_CATEGORIE>();
             DbCommand command = cnx.Factory.CreateCommand();
             command.Connection = cnx.gynCnx;
-            command.CommandText = "select * from ANT_CATEGORIE where  codes_medecins like '%," + code_medecin.ToString() + "%' order by code_categorie";
+            command.CommandText = "select * from ANT_CATEGORIE where  codes_medecins like '%," + code_medecin.ToString() + ",%' order by code_categorie";
             using (DbDataReader reader = command.ExecuteReader())
             {
                 while (reader.Read())
