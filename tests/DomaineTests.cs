@@ -75,8 +75,9 @@ namespace RallaLin.Tests
             int[] allergie = { Ajouter(cnx, new ANT_ALLERGIE { code_patient = 1, libelle = "pénicilline" }),
                 Ajouter(cnx, new ANT_ALLERGIE { code_patient = 2, libelle = "autre" }),
                 Ajouter(cnx, new ANT_ALLERGIE { code_patient = 1, libelle = "latex" }) };
-            Assert.Equal(new[] { atcd[0], atcd[2] }, ATCD.atcdForPatient(cnx, 1).Select(a => a.code_commentaire_patient).OrderBy(c => c));
-            Assert.Equal("césarienne", ATCD.atcdForPatient(cnx, 1).Single(a => a.code_commentaire_patient == atcd[2]).donnees);
+            List<ANT_COMMENTAIRE_PATIENT> atcds = ATCD.atcdForPatient(cnx, 1);
+            Assert.Equal(new[] { atcd[0], atcd[2] }, atcds.Select(a => a.code_commentaire_patient).OrderBy(c => c));
+            Assert.Equal("césarienne", atcds.Single(a => a.code_commentaire_patient == atcd[2]).donnees);
             Assert.Equal(new[] { allergie[0], allergie[2] }, ATCD.allergieForPatient(cnx, 1).Select(a => a.code_allergie).OrderBy(c => c));
             Assert.Empty(ATCD.atcdForPatient(cnx, 3));
             Assert.Empty(ATCD.allergieForPatient(cnx, 3));
@@ -134,8 +135,9 @@ namespace RallaLin.Tests
             int prise2 = Ajouter(cnx, new ORD_LIGNE_MOMENT_PRISE { code_ordonnance = ordo[0], num_ordre = 2, moment_prise = "soir", heure_prise = new TimeSpan(20, 0, 0) });
             Ajouter(cnx, new ORD_LIGNE_MOMENT_PRISE { code_ordonnance = ordo[1], num_ordre = 1, moment_prise = "midi" });
             int prise1 = Ajouter(cnx, new ORD_LIGNE_MOMENT_PRISE { code_ordonnance = ordo[0], num_ordre = 1, moment_prise = "matin", heure_prise = new TimeSpan(8, 0, 0) });
-            Assert.Equal(new[] { prise1, prise2 }, ORDO.prisesForOrdo(cnx, ordo[0]).Select(p => p.code_ligne_moment_prise));
-            Assert.Equal(new TimeSpan(20, 0, 0), ORDO.prisesForOrdo(cnx, ordo[0])[1].heure_prise);
+            List<ORD_LIGNE_MOMENT_PRISE> prises = ORDO.prisesForOrdo(cnx, ordo[0]);
+            Assert.Equal(new[] { prise1, prise2 }, prises.Select(p => p.code_ligne_moment_prise));
+            Assert.Equal(new TimeSpan(20, 0, 0), prises[1].heure_prise);
             Assert.Empty(ORDO.prisesForOrdo(cnx, ordo[2]));
 
             Ajouter(cnx, new PAR_ORDO_FREQUENCE { libelle = "Matin et soir", ordre = 2 });
