@@ -662,7 +662,7 @@ namespace RallaLin.database {
             String sql = string.Empty;
             switch (DatabaseProvider) {
                 case firebird:
-                    sql = string.Format("SELECT RDB$FIELD_NAME AS {1} FROM RDB$RELATION_FIELDS AS {0} WHERE RDB$RELATION_NAME = '{0}' and RDB$FIELD_NAME = '{1}'", tableName, fieldName);
+                    sql = string.Format("SELECT {0}.RDB$FIELD_NAME AS {1}, T.RDB$TYPE_NAME FROM RDB$RELATION_FIELDS AS {0} JOIN RDB$FIELDS F ON F.RDB$FIELD_NAME = {0}.RDB$FIELD_SOURCE JOIN RDB$TYPES T ON T.RDB$FIELD_NAME = 'RDB$FIELD_TYPE' AND T.RDB$TYPE = F.RDB$FIELD_TYPE WHERE RDB$RELATION_NAME = '{0}' and {0}.RDB$FIELD_NAME = '{1}'", tableName, fieldName);
                     break;
 
                 case mysql:
