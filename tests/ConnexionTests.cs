@@ -13,12 +13,9 @@ namespace RallaLin.Tests
     {
         private static readonly DateTime Quand = new DateTime(2024, 3, 15, 10, 20, 30);
 
-        // gynelog.ini de la base gyn_cnx_<nom> sans Charset : GynClient prend alors ISO8859_1, le jeu de COLLATE FR_FR (Firebird)
         private static string Ini(string type, string nom)
         {
-            string ini = Serveurs.Ini(type, "gyn_cnx_" + nom);
-            File.WriteAllText(ini, File.ReadAllText(ini).Replace("Charset=UTF8\r\n", ""));
-            return ini;
+            return Serveurs.Ini(type, "gyn_cnx_" + nom);
         }
 
         // base neuve gyn_cnx_<nom>, table PERSONNE (et son générateur à 10 sous Firebird) : Dupont (1) et Martin (2)
@@ -28,8 +25,7 @@ namespace RallaLin.Tests
             Connexion cnx = Serveurs.Ouvrir(Ini(type, nom));
             bool fb = type == Serveurs.Firebird;
             cnx.SetInnoDBCommand(type);
-            cnx.ExecuteNonQuery("CREATE TABLE PERSONNE (ID INTEGER NOT NULL PRIMARY KEY, NOM VARCHAR(50)" + (fb ? " CHARACTER SET ISO8859_1" : "")
-                + ", NE DATE, MAJ " + (fb ? "TIMESTAMP" : "DATETIME") + ", HEURE TIME) " + cnx.InnoDBCommand, null);
+            cnx.ExecuteNonQuery("CREATE TABLE PERSONNE (ID INTEGER NOT NULL PRIMARY KEY, NOM VARCHAR(50), NE DATE, MAJ " + (fb ? "TIMESTAMP" : "DATETIME") + ", HEURE TIME) " + cnx.InnoDBCommand, null);
             if (fb)
             {
                 cnx.ExecuteNonQuery("CREATE GENERATOR GPERSONNE", null);

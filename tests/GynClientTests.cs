@@ -21,7 +21,7 @@ namespace RallaLin.Tests
             GynClient fb = new GynClient();
             Assert.True(fb.loadClientConfig(Serveurs.Ini(Serveurs.Firebird, "gyndata")));
             Assert.Equal("FirebirdSql.Data.FirebirdClient", fb.DatabaseProvider);
-            Assert.Equal("DataSource=localhost;User=SYSDBA;Password=masterkey;Port=3050;Database=/var/lib/firebird/3.0/data/gyndata.fdb;Pooling=false;charset=UTF8;", fb.ConnectionString);
+            Assert.Equal("DataSource=localhost;User=SYSDBA;Password=masterkey;Port=3050;Database=/var/lib/firebird/3.0/data/gyndata.fdb;Pooling=false;charset=ISO8859_1;", fb.ConnectionString);
         }
 
         [Fact]

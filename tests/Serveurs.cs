@@ -19,6 +19,7 @@ namespace RallaLin.Tests
         }
 
         // gynelog.ini [CNX] d'une base de test, dans un dossier neuf ; renvoie son chemin
+        // (sans Charset : GynClient prend ISO8859_1, le jeu des bases Firebird de test et de COLLATE FR_FR)
         public static string Ini(string type, string baseName, string section = "CNX", string fichier = "gynelog.ini")
         {
             string dossier = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "gyn" + Guid.NewGuid().ToString("N"))).FullName;
@@ -26,7 +27,7 @@ namespace RallaLin.Tests
             string chemin = Path.Combine(dossier, fichier);
             File.WriteAllText(chemin, "[" + section + "]\r\nDataBaseType=" + type + "\r\nDataBaseName=" + (fb ? FichierFirebird(baseName) : baseName)
                 + "\r\nHost=localhost\r\nLogin=" + (fb ? "SYSDBA" : "gynelog") + "\r\nPassword=" + (fb ? "masterkey" : "gynelog")
-                + "\r\nPort=" + (fb ? "3050" : "3306") + "\r\nCharset=UTF8\r\n");
+                + "\r\nPort=" + (fb ? "3050" : "3306") + "\r\n");
             return chemin;
         }
 
@@ -35,7 +36,7 @@ namespace RallaLin.Tests
         {
             if (type == Firebird)
             {
-                string cs = "DataSource=localhost;User=SYSDBA;Password=masterkey;Database=" + FichierFirebird(baseName) + ";Charset=UTF8;Pooling=false";
+                string cs = "DataSource=localhost;User=SYSDBA;Password=masterkey;Database=" + FichierFirebird(baseName) + ";Charset=ISO8859_1;Pooling=false";
                 FbConnection.CreateDatabase(cs, 4096, true, true);
             }
             else
