@@ -62,13 +62,13 @@ namespace RallaLin.Tests
 
             Assert.Equal(1, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE " + cnx.SqlLike("NOM", "dup")));
             Assert.Equal(3, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE " + cnx.SqlLike("NOM", "O'Br")));
+            cnx.ExecuteNonQuery("INSERT INTO PERSONNE (ID, NOM) VALUES (4, " + cnx.SqlString(@"C:\Docs\d'Arc") + ")", null);
+            Assert.Equal(4, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE " + cnx.SqlLike("NOM", @"C:\Do")));
             // sous Firebird 3, un paramètre nu sous COLLATE n'a pas de jeu de caractères : l'expression le type
             DbCommand cmd = cnx.CreateCommand("SELECT ID FROM PERSONNE WHERE " + cnx.SqlLikeParameter("NOM", type == Serveurs.Firebird ? "CAST(@NOM AS VARCHAR(50))" : "@NOM"));
             cmd.Parameters.Add(cnx.CreateParameter("NOM", "mar" + cnx.JokerMany));
             Assert.Equal(2, Convert.ToInt32(cnx.ExecuteScalar(cmd)));
-            // sous Firebird, JockerSingle rend '?', que LIKE prend à la lettre (son joker d'un caractère est '_')
-            if (type == Serveurs.MySql)
-                Assert.Equal(1, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE NOM LIKE 'Dupon" + cnx.JockerSingle + "'"));
+            Assert.Equal(1, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE NOM LIKE 'Dupon" + cnx.JockerSingle + "'"));
 
             Assert.Equal(1, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE NE = " + cnx.SqlDate(Quand)));
             Assert.Equal(2, cnx.LookUpNumeric(null, "SELECT ID FROM PERSONNE WHERE NE = '" + cnx.SqlDateNoQuote(Quand.AddDays(1)) + "'"));

@@ -48,7 +48,7 @@ namespace RallaLin.database {
             get {
                 switch (DatabaseProvider) {
                     case firebird:
-                        return "?";
+                        return "_";
 
                     case mysql:
                         return "_";
@@ -102,7 +102,7 @@ namespace RallaLin.database {
                     return string.Format(" UPPER({0} COLLATE FR_FR) like UPPER('{1}%' COLLATE FR_FR) ", fieldName, value.Replace("'", "''"));
 
                 case mysql:
-                    return string.Format(" {0} like '{1}%'  ", fieldName, value.Replace(@"\", @"\\").Replace("'", "''"));
+                    return string.Format(" {0} like '{1}%'  ", fieldName, value.Replace(@"\", @"\\\\").Replace("'", "''"));
 
                 default:
                     return value;
