@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
@@ -86,6 +87,31 @@ namespace RallaLin.Tests
             }
             GynData.cnx.Close();
             Assert.Empty(ecarts);
+        }
+
+        [Theory]
+        [MemberData(nameof(Serveurs.Types), MemberType = typeof(Serveurs))]
+        public void GLB_PATIENT_codes_int_nullables_enregistres_et_relus_dans_la_transaction(string type)
+        {
+            GynData.cnx = Serveurs.NouvelleBase(type, "gyn_rec_transac", true);
+            DbTransaction transac = GynData.cnx.BeginTransaction();
+            GLB_PATIENT patient = (GLB_PATIENT)Remplir(new GLB_PATIENT(), 1);
+            patient.code_tiers_payant = 4;
+            patient.code_correspondant1 = 12;
+            Assert.True(patient.saveToDB(transac));
+            GLB_PATIENT lu = new GLB_PATIENT();
+            Assert.True(lu.loadFromDB(transac, patient.pkid));
+            Assert.Equal(new int?[] { 4, null, 12, null }, new int?[] { lu.code_tiers_payant, lu.code_type_contrat, lu.code_correspondant1, lu.code_correspondant2 });
+
+            lu.code_tiers_payant = null;
+            lu.code_type_contrat = 6;
+            lu.code_correspondant2 = 8;
+            Assert.True(lu.saveToDB(transac));
+            transac.Commit();
+            GLB_PATIENT relu = new GLB_PATIENT();
+            Assert.True(relu.loadFromDB(null, patient.pkid));
+            GynData.cnx.Close();
+            Assert.Equal(new int?[] { null, 6, 12, 8 }, new int?[] { relu.code_tiers_payant, relu.code_type_contrat, relu.code_correspondant1, relu.code_correspondant2 });
         }
 
         [Fact]

@@ -127,6 +127,7 @@ namespace RallaLin.database
 
             DbCommand objCmd = cnx.Factory.CreateCommand();
             objCmd.Connection = cnx.gynCnx;
+            objCmd.Transaction = transac;
             objCmd.CommandText = string.Format("select * from {0} where {1} = @{1}", tableName, keyName);
             objCmd.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter(keyName, this.pkid) });
             DbDataReader reader = objCmd.ExecuteReader();
@@ -205,6 +206,11 @@ namespace RallaLin.database
                     SQL += string.Format("{0}=@{0}, ", info.Name);
                     objCmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this)));
                 }
+                foreach (System.Reflection.PropertyInfo info in nullableProperties())
+                {
+                    SQL += string.Format("{0}=@{0}, ", info.Name);
+                    objCmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this, null) ?? DBNull.Value));
+                }
                 if (SQL.Length > 0) SQL = SQL.Remove(SQL.Length - 2, 2); //retirer le dernièr SEPARATOR
                 SQL += " where {1} = @{1}";
 
@@ -270,6 +276,15 @@ namespace RallaLin.database
                         }
                     }
                 }
+                foreach (System.Reflection.PropertyInfo info in nullableProperties())
+                {
+                    if (info.GetValue(this, null) != null)
+                    {
+                        SQL += string.Format("{0}, ", info.Name);
+                        SQL1 += string.Format("@{0}, ", info.Name);
+                        objCmd.Parameters.Add(cnx.CreateParameter(info.Name, info.GetValue(this, null)));
+                    }
+                }
                 if (SQL.Length > 0) SQL = SQL.Remove(SQL.Length - 2, 2); //retirer le dernièr SEPARATOR
                 if (SQL1.Length > 0) SQL1 = SQL1.Remove(SQL1.Length - 2, 2); //retirer le dernièr SEPARATOR
                 SQL = SQL + SQL1 + ")";
@@ -303,6 +318,17 @@ namespace RallaLin.database
 
             }
 
+        }
+
+        /// <summary>
+        /// Propriétés publiques nullables que déclare la classe de l'objet : des colonnes, enregistrées comme ses champs
+        /// </summary>
+        private IEnumerable<System.Reflection.PropertyInfo> nullableProperties()
+        {
+            return this.GetType().GetProperties(
+                System.Reflection.BindingFlags.Public |
+                  System.Reflection.BindingFlags.DeclaredOnly |
+                  System.Reflection.BindingFlags.Instance).Where(p => Nullable.GetUnderlyingType(p.PropertyType) != null);
         }
 
         /// <summary>
