@@ -74,6 +74,17 @@ namespace RallaLin.Tests
                 Assert.All(patients.Rows.Cast<DataRow>(), r => Assert.IsType<GynDataSet.glb_patientRow>(r));
                 DataTable droits = Assert.IsType<GynDataSet.acl_medecinDataTable>(copie.Tables["acl_medecin"]);
                 Assert.Equal(4, droits.Rows[0]["code_medauth"]);
+
+                copie.AcceptChanges();
+                patients.Rows[1]["prenom"] = "Julia";
+                GynDataSet changes = Assert.IsType<GynDataSet>(copie.GetChanges());
+                Assert.Equal("Julia", Assert.Single(changes.Tables["glb_patient"].Rows.Cast<DataRow>())["prenom"]);
+                foreach (DataSet autre in new[] { copie.Clone(), copie.Copy() })
+                {
+                    Assert.IsType<GynDataSet.glb_patientDataTable>(Assert.IsType<GynDataSet>(autre).Tables["glb_patient"]);
+                    Assert.IsType<GynDataSet.acl_medecinDataTable>(autre.Tables["acl_medecin"]);
+                }
+                Assert.Equal("Julia", copie.Copy().Tables["glb_patient"].Rows[1]["prenom"]);
             }
         }
     }

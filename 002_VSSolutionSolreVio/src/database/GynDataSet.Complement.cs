@@ -218,7 +218,7 @@ namespace RallaLin.database {
         public delegate void glb_patientRowChangeEventHandler(object sender, glb_patientRowChangeEvent e);
         
         /// <summary>
-        ///Base commune des tables typées : le constructeur depuis une DataTable et InitVars, tels que les écrit le générateur.
+        ///Base commune des tables typées : le constructeur depuis une DataTable et InitVars, tels que les écrit le générateur, et CreateInstance.
         ///</summary>
         public class GynDataTable : global::System.Data.DataTable {
             internal GynDataTable(global::System.Data.DataTable table) {
@@ -241,6 +241,11 @@ namespace RallaLin.database {
             }
             
             internal void InitVars() {
+            }
+            
+            // Clone, Copy et GetChanges créent une table du même type, ici depuis celle-ci
+            protected override global::System.Data.DataTable CreateInstance() {
+                return ((global::System.Data.DataTable)(global::System.Activator.CreateInstance(this.GetType(), global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.NonPublic, null, new object[] { this }, null)));
             }
         }
         
