@@ -100,7 +100,7 @@ namespace RallaLin.database
                 // Liste des champs publics de la classe
                 foreach (FieldInfo srcField in GetType().GetFields(BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance))
                 {
-                    FieldInfo destField = destItem.GetType().GetFields(BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance).FirstOrDefault(t => t.Name == srcField.Name);
+                    FieldInfo destField = destItem.GetType().GetField(srcField.Name, BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance);
                     if (destField != null)
                         destField.SetValue(destItem, srcField.GetValue(this));
                 }
