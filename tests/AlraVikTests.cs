@@ -79,6 +79,8 @@ namespace RallaLin.Tests
             Assert.Contains("ajout de 2 élément(s) dans la worklist", Lancer(dossier, "-action=worklist -code_patient=1"));
             Lancer(dossier, "-action=worklist -code_patient=1");
             Assert.Equal(2, NbLignes(worklist));
+            // un identifiant d'étude par dossier, même ajoutés dans la même seconde
+            Assert.Equal(2, (int)worklist.LookUpNumeric(null, "SELECT COUNT(DISTINCT StudyInsta) FROM DICOMWorkList"));
 
             DbCommand cmd = worklist.Factory.CreateCommand();
             cmd.Connection = worklist.gynCnx;

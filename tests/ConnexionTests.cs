@@ -99,13 +99,18 @@ namespace RallaLin.Tests
             Assert.Equal(1, cmd.ExecuteNonQuery());
             Assert.Equal(1, cnx.ExecuteNonQuery("UPDATE PERSONNE SET MAJ = NULL WHERE ID = 1", 30, transac));
             Assert.Equal("Petit", cnx.LookUpString("SELECT NOM FROM PERSONNE WHERE ID = 3", transac));
+            // un lecteur sur un DbCommand fermé dans la transaction la laisse ouverte
+            DbDataReader lecteur = cnx.ExecuteQuery(cnx.CreateCommand("SELECT NOM FROM PERSONNE WHERE ID = 3"), transac);
+            Assert.True(lecteur.Read());
+            Assert.Equal("Petit", lecteur.GetString(0));
+            lecteur.Close();
             transac.Commit();
             Assert.Equal(3, cnx.LookUpNumeric(null, "SELECT COUNT(*) FROM PERSONNE WHERE MAJ IS NULL AND NOM <> 'Durand'"));
             Assert.Equal(3, cnx.LookUpNumeric("ID", "PERSONNE", "NOM = 'Petit' AND NE = " + cnx.SqlDate(Quand), null));
             Assert.Equal("Dupont", cnx.LookUpString("NOM", "PERSONNE", "ID = 1", null));
             Assert.Equal("Martin", cnx.LookUpString("SELECT NOM FROM PERSONNE WHERE ID = 2", "PERSONNE", null));
 
-            DbDataReader lecteur = cnx.ExecuteQuery("SELECT NOM FROM PERSONNE WHERE ID = 2", null);
+            lecteur = cnx.ExecuteQuery("SELECT NOM FROM PERSONNE WHERE ID = 2", null);
             Assert.True(lecteur.Read());
             Assert.Equal("Martin", lecteur.GetString(0));
             lecteur.Close();
@@ -115,7 +120,7 @@ namespace RallaLin.Tests
             lecteur.Close();
             Assert.Equal(3L, Convert.ToInt64(cnx.ExecuteScalar(cnx.CreateCommand("SELECT COUNT(*) FROM PERSONNE"))));
 
-            // les deux formes sur un DbCommand lisent avec CommandBehavior.CloseConnection : Find (par ExecuteQuery(cmd)) rouvre
+            // hors transaction, les deux formes sur un DbCommand lisent avec CommandBehavior.CloseConnection : Find (par ExecuteQuery(cmd)) rouvre
             lecteur = cnx.ExecuteQuery(cnx.CreateCommand("SELECT COUNT(*) FROM PERSONNE WHERE ID > 1"), null);
             Assert.True(lecteur.Read());
             Assert.Equal(2L, Convert.ToInt64(lecteur.GetValue(0)));

@@ -19,6 +19,7 @@ namespace RallaLin.Tests
         [XmlElement("date_fiche")]
         public DateTime date { get; set; }
         public decimal montant { get; set; }
+        public char sexe { get; set; }
 
         public TST_FICHE() { }
         public TST_FICHE(XElement item) : base(item) { }
@@ -153,14 +154,16 @@ namespace RallaLin.Tests
         {
             TST_FICHE fiche = new TST_FICHE();
             Assert.Equal(string.Empty, fiche.libelle);
+            Assert.Equal('\0', fiche.sexe);
             fiche.pkid = 12;
             Assert.Equal(12, fiche.code_fiche);
             fiche.libelle = "fiche";
             fiche.date = new DateTime(2021, 3, 4, 5, 6, 7);
             fiche.montant = 15.5m;
+            fiche.sexe = 'F';
 
             TST_FICHE sansNs = new TST_FICHE(XElement.Parse(fiche.ToXML()));
-            Assert.Equal(new object[] { 12, "fiche", fiche.date, 15.5m }, new object[] { sansNs.pkid, sansNs.libelle, sansNs.date, sansNs.montant });
+            Assert.Equal(new object[] { 12, "fiche", fiche.date, 15.5m, 'F' }, new object[] { sansNs.pkid, sansNs.libelle, sansNs.date, sansNs.montant, sansNs.sexe });
 
             XNamespace ns = "urn:gynelog";
             XElement xml = new XElement(ns + "TST_FICHE", new XElement(ns + "code_fiche", "13"), new XElement(ns + "date_fiche", "2021-03-04T05:06:07"), new XElement("libelle", "hors namespace"));

@@ -158,7 +158,7 @@ namespace RallaLin.Tests
         public void sm_chaines_et_bases()
         {
             Assert.Equal("12", sm.BaseToStr(35, sm.STR_BASE));
-            Assert.Equal("12111", sm.BaseToStr(35, sm.STR_BASE, 5));
+            Assert.Equal("00012", sm.BaseToStr(35, sm.STR_BASE, 5));
             Assert.Equal(string.Empty, sm.BaseToStr(35, string.Empty, 5));
             Assert.Equal(string.Empty, sm.BaseToStr(0, sm.STR_BASE));
 

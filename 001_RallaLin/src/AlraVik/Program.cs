@@ -71,7 +71,7 @@ namespace AlraVik
                                 if (!readerTraceDossier.IsDBNull(readerTraceDossier.GetOrdinal("date_derniere_regle"))){
                                     sql += cnxDest.SqlString(DateTime.Parse(readerTraceDossier["date_derniere_regle"].ToString()).ToString("yyyyMMdd")) + ",";
                                 }else{ sql += "null , "; }
-                                sql += cnxDest.SqlString("1.2.276.0.26.1.1.1.2.2014.205.57920." + DateTime.Now.ToString("yyyyMMddHHmmss"));
+                                sql += cnxDest.SqlString("1.2.276.0.26.1.1.1.2.2014.205.57920." + DateTime.Now.ToString("yyyyMMddHHmmss") + "." + readerTraceDossier["code_trace_dossier"].ToString());
                                 sql += ")";
                                 cnxDest.ExecuteNonQuery(sql, null);
                                 nbRecord += 1;

@@ -22,7 +22,7 @@ namespace RallaLin.library
                 iValue = iValue / lBase;
                 Ret = Key[CharPos].ToString() + Ret;
             }
-            if (Digits != 0) Ret = Ret.PadRight(Digits, Key[1]);
+            if (Digits != 0) Ret = Ret.PadLeft(Digits, Key[0]);
 
             return Ret;
         }

@@ -123,13 +123,13 @@ namespace RallaLin.database
                 {
                     try
                     {
-                        if (info.PropertyType == typeof(string) || info.PropertyType == typeof(char))
+                        if (info.PropertyType == typeof(string))
                             info.SetValue(this, string.Empty, null);
 
                         else if (info.PropertyType == typeof(Byte[]))
                             info.SetValue(this, new Byte[0], null);
 
-                        else if (info.PropertyType == typeof(int) || info.PropertyType == typeof(Int16))
+                        else if (info.PropertyType == typeof(int) || info.PropertyType == typeof(Int16) || info.PropertyType == typeof(char))
                             info.SetValue(this, Convert.ChangeType(0, info.PropertyType), null);
 
                         else if (info.PropertyType == typeof(double))
@@ -187,6 +187,8 @@ namespace RallaLin.database
                         {
                             if (info.PropertyType == typeof(byte[]))
                                 info.SetValue(this, Convert.FromBase64String(item.Element(ns + elementName).Value) , null);
+                            else if (info.PropertyType == typeof(char))
+                                info.SetValue(this, (char)int.Parse(item.Element(ns + elementName).Value), null);
                             else
                             {
                                 CultureInfo invariantCulture = CultureInfo.InvariantCulture;

@@ -483,7 +483,7 @@ namespace RallaLin.database {
                 cmd.Connection = gynCnx;
 
                 try {
-                    dbDr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    dbDr = cmd.ExecuteReader(transac == null ? CommandBehavior.CloseConnection : CommandBehavior.Default);
                 } catch (Exception e) {
                     nbErr++;
                     if (nbErr < 5 && gynCnx.State != ConnectionState.Open) {
