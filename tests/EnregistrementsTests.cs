@@ -66,7 +66,7 @@ namespace RallaLin.Tests
         [MemberData(nameof(Serveurs.Types), MemberType = typeof(Serveurs))]
         public void Chaque_classe_insert_load_update_load_delete(string type)
         {
-            GynData.cnx = Serveurs.NouvelleBase(type, "gyn_rec_cycle", true);
+            Connexion cnx = GynData.cnx = Serveurs.NouvelleBase(type, "gyn_rec_cycle", true);
             List<string> ecarts = new List<string>();
             foreach (Type classe in Classes())
             {
@@ -83,7 +83,18 @@ namespace RallaLin.Tests
                 Assert.True(relu.loadFromDB(null, rec.pkid), classe.Name);
                 ecarts.AddRange(Ecarts(lu, relu));
 
-                Assert.True(relu.deleteFromDB(null));
+                // lu par un lecteur de la connexion donnée, il s'efface par elle
+                GynData efface = relu;
+                ConstructorInfo depuisLecteur = classe.GetConstructor(new[] { typeof(Connexion), typeof(DbDataReader) });
+                if (depuisLecteur != null)
+                {
+                    GynData.cnx = null;
+                    DbDataReader lecteur = cnx.ExecuteQuery(string.Format("select * from {0} where {1} = {2}", rec.tableName, rec.keyName, rec.pkid), null);
+                    Assert.True(lecteur.Read(), classe.Name);
+                    efface = (GynData)depuisLecteur.Invoke(new object[] { cnx, lecteur });
+                    lecteur.Close();
+                }
+                Assert.True(efface.deleteFromDB(null), classe.Name);
                 Assert.False(((GynData)Activator.CreateInstance(classe)).loadFromDB(null, rec.pkid), classe.Name);
             }
             GynData.cnx.Close();

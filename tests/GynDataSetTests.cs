@@ -85,6 +85,12 @@ namespace RallaLin.Tests
                     Assert.IsType<GynDataSet.acl_medecinDataTable>(autre.Tables["acl_medecin"]);
                 }
                 Assert.Equal("Julia", copie.Copy().Tables["glb_patient"].Rows[1]["prenom"]);
+                // une table typée hors de tout DataSet se copie aussi
+                DataTable seule = droits.Copy();
+                Assert.Null(seule.DataSet);
+                seule.Rows[0]["code_groupe"] = 6;
+                foreach (DataTable autre in new[] { seule.Clone(), seule.Copy(), seule.GetChanges() })
+                    Assert.IsType<GynDataSet.acl_medecinDataTable>(autre);
             }
         }
     }

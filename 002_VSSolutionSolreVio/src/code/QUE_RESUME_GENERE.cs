@@ -76,7 +76,7 @@ namespace RallaLin.database
 		public QUE_RESUME_GENERE(Connexion pCnx) : base(pCnx) { }
 		public QUE_RESUME_GENERE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public QUE_RESUME_GENERE(DbDataReader reader) : base(reader) { }
-		public QUE_RESUME_GENERE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public QUE_RESUME_GENERE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public QUE_RESUME_GENERE(Connexion pCnx, DbDataReader reader, Dictionary<String,int> fields) : base(pCnx, reader,fields) { }
 		public override bool loadFromReader(DbDataReader reader, Dictionary<String,int> fields)
 		{

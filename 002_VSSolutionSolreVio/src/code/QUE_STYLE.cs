@@ -73,7 +73,7 @@ namespace RallaLin.database
 		public QUE_STYLE(Connexion pCnx) : base(pCnx) { }
 		public QUE_STYLE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public QUE_STYLE(DbDataReader reader) : base(reader) { }
-		public QUE_STYLE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public QUE_STYLE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public QUE_STYLE(Connexion pCnx, DbDataReader reader, Dictionary<String,int> fields) : base(pCnx, reader,fields) { }
 		public override bool loadFromReader(DbDataReader reader, Dictionary<String,int> fields)
 		{

@@ -218,7 +218,7 @@ namespace RallaLin.database {
         public delegate void glb_patientRowChangeEventHandler(object sender, glb_patientRowChangeEvent e);
         
         /// <summary>
-        ///Base commune des tables typées : le constructeur depuis une DataTable et InitVars, tels que les écrit le générateur, et CreateInstance.
+        ///Base commune des tables typées : le constructeur depuis une DataTable (qui peut n'être dans aucun DataSet) et InitVars, tels que les écrit le générateur, et CreateInstance.
         ///</summary>
         public class GynDataTable : global::System.Data.DataTable {
             internal GynDataTable(global::System.Data.DataTable table) {
@@ -227,13 +227,13 @@ namespace RallaLin.database {
             
             internal static void CopierTable(global::System.Data.DataTable cible, global::System.Data.DataTable table) {
                 cible.TableName = table.TableName;
-                if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
+                if (((table.DataSet == null) || (table.CaseSensitive != table.DataSet.CaseSensitive))) {
                     cible.CaseSensitive = table.CaseSensitive;
                 }
-                if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
+                if (((table.DataSet == null) || (table.Locale.ToString() != table.DataSet.Locale.ToString()))) {
                     cible.Locale = table.Locale;
                 }
-                if ((table.Namespace != table.DataSet.Namespace)) {
+                if (((table.DataSet == null) || (table.Namespace != table.DataSet.Namespace))) {
                     cible.Namespace = table.Namespace;
                 }
                 cible.Prefix = table.Prefix;

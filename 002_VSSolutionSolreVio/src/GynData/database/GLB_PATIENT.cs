@@ -165,7 +165,7 @@ namespace RallaLin.database
         public GLB_PATIENT(DbDataReader reader) : base(reader)
         {
         }
-        public GLB_PATIENT(Connexion pCnx, DbDataReader reader) : base(reader)
+        public GLB_PATIENT(Connexion pCnx, DbDataReader reader) : base(pCnx, reader)
         {
         }
         public GLB_PATIENT(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields)

@@ -55,7 +55,7 @@ namespace RallaLin.database
 
         public RCT_BANQUE(DbDataReader reader) : base(reader) { }
 
-        public RCT_BANQUE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_BANQUE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_BANQUE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
         public override string ToString()

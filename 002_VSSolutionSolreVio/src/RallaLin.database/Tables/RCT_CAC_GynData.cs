@@ -48,7 +48,7 @@ namespace RallaLin.database
 
         public RCT_CAC(DbDataReader reader) : base(reader) { }
 
-        public RCT_CAC(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_CAC(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_CAC(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
         public override string ToString()

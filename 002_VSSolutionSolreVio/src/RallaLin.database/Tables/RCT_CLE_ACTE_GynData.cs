@@ -52,7 +52,7 @@ namespace RallaLin.database
 
         public RCT_CLE_ACTE(DbDataReader reader) : base(reader) { }
 
-        public RCT_CLE_ACTE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_CLE_ACTE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_CLE_ACTE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
         public override string ToString()

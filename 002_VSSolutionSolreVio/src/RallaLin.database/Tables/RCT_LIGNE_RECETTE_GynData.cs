@@ -62,7 +62,7 @@ namespace RallaLin.database
 
         public RCT_LIGNE_RECETTE(DbDataReader reader) : base(reader) { }
 
-        public RCT_LIGNE_RECETTE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_LIGNE_RECETTE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_LIGNE_RECETTE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
         public override string ToString()

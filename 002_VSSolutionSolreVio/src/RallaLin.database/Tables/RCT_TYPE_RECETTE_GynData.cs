@@ -49,7 +49,7 @@ namespace RallaLin.database
 
         public RCT_TYPE_RECETTE(DbDataReader reader) : base(reader) { }
 
-        public RCT_TYPE_RECETTE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_TYPE_RECETTE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_TYPE_RECETTE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
         public override string ToString()

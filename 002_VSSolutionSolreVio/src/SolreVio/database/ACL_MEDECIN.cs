@@ -33,7 +33,7 @@ namespace RallaLin.database
 		public ACL_MEDECIN(Connexion pCnx):base(pCnx){ }
 		public ACL_MEDECIN(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public ACL_MEDECIN(DbDataReader reader) : base(reader) { }
-		public ACL_MEDECIN(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public ACL_MEDECIN(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public ACL_MEDECIN(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader,fields) { }
 
 		#region loadFrom...

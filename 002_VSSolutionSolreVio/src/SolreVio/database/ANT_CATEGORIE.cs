@@ -78,7 +78,7 @@ namespace RallaLin.database
         }
 
         public ANT_CATEGORIE(Connexion pCnx, DbDataReader reader)
-            : base(reader)
+            : base(pCnx, reader)
         {
         }
 

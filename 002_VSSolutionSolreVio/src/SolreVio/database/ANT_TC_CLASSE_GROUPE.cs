@@ -78,7 +78,7 @@ namespace RallaLin.database
         }
 
         public ANT_TC_CLASSE_GROUPE(Connexion pCnx, DbDataReader reader)
-            : base(reader)
+            : base(pCnx, reader)
         {
         }
 

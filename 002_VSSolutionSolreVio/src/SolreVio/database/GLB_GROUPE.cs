@@ -35,7 +35,7 @@ namespace RallaLin.database
 		public GLB_GROUPE(Connexion pCnx) : base(pCnx) { }
 		public GLB_GROUPE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public GLB_GROUPE(DbDataReader reader) : base(reader) { }
-		public GLB_GROUPE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public GLB_GROUPE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public GLB_GROUPE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader,fields) { }
 		public GLB_GROUPE(XElement item) : base(item) { }
 

@@ -64,7 +64,7 @@ namespace RallaLin.database
 		public GLB_MEDECIN(Connexion pCnx) : base(pCnx) { }
 		public GLB_MEDECIN(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public GLB_MEDECIN(DbDataReader reader) : base(reader) { }
-		public GLB_MEDECIN(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public GLB_MEDECIN(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public GLB_MEDECIN(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader,fields) { }
 		public GLB_MEDECIN(XElement item) : base(item) { }
 

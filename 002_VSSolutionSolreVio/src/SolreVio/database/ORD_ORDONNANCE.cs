@@ -82,7 +82,7 @@ namespace RallaLin.database
         }
 
         public ORD_ORDONNANCE(Connexion pCnx, DbDataReader reader)
-            : base(reader)
+            : base(pCnx, reader)
         {
         }
 

@@ -25,7 +25,7 @@ namespace RallaLin.database {
         public CON_CONSULTATION(Connexion pCnx) : base(pCnx) { }
         public CON_CONSULTATION(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public CON_CONSULTATION(DbDataReader reader) : base(reader) { }
-        public CON_CONSULTATION(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public CON_CONSULTATION(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public CON_CONSULTATION(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         private static string _tableName = "CON_CONSULTATION";

@@ -66,7 +66,7 @@ namespace RallaLin.database
 
         }
 
-        public QUE_CLASSE_QUESTION(Connexion pCnx, DbDataReader reader) : base(reader)
+        public QUE_CLASSE_QUESTION(Connexion pCnx, DbDataReader reader) : base(pCnx, reader)
         {
 
         }

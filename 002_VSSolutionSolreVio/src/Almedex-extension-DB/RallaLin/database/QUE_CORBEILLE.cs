@@ -82,7 +82,7 @@ namespace RallaLin.database
 
         }
 
-        public QUE_CORBEILLE(Connexion pCnx, DbDataReader reader) : base(reader)
+        public QUE_CORBEILLE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader)
         {
 
         }

@@ -67,7 +67,7 @@ namespace RallaLin.database
 
         }
 
-        public QUE_DERNIERE_REPONSE(Connexion pCnx, DbDataReader reader) : base(reader)
+        public QUE_DERNIERE_REPONSE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader)
         {
 
         }

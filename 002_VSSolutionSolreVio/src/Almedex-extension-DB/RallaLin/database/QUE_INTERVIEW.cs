@@ -79,7 +79,7 @@ namespace RallaLin.database
 
         }
 
-        public QUE_INTERVIEW(Connexion pCnx, DbDataReader reader) : base(reader)
+        public QUE_INTERVIEW(Connexion pCnx, DbDataReader reader) : base(pCnx, reader)
         {
 
         }

@@ -79,7 +79,7 @@ namespace RallaLin.database
 
         }
 
-        public QUE_TC_QUESTIONNAIRE_QUESTION(Connexion pCnx, DbDataReader reader) : base(reader)
+        public QUE_TC_QUESTIONNAIRE_QUESTION(Connexion pCnx, DbDataReader reader) : base(pCnx, reader)
         {
 
         }

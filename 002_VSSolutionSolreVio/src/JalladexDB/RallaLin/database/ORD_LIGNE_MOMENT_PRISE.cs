@@ -52,7 +52,7 @@ namespace RallaLin.database {
 		public ORD_LIGNE_MOMENT_PRISE(Connexion pCnx) : base(pCnx) { }
 		public ORD_LIGNE_MOMENT_PRISE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public ORD_LIGNE_MOMENT_PRISE(DbDataReader reader) : base(reader) { }
-		public ORD_LIGNE_MOMENT_PRISE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public ORD_LIGNE_MOMENT_PRISE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public ORD_LIGNE_MOMENT_PRISE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
 		public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields) {

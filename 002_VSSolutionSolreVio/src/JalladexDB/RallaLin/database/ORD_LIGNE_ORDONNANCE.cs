@@ -72,7 +72,7 @@ namespace RallaLin.database {
 		public ORD_LIGNE_ORDONNANCE(Connexion pCnx) : base(pCnx) { }
 		public ORD_LIGNE_ORDONNANCE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
 		public ORD_LIGNE_ORDONNANCE(DbDataReader reader) : base(reader) { }
-		public ORD_LIGNE_ORDONNANCE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+		public ORD_LIGNE_ORDONNANCE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 		public ORD_LIGNE_ORDONNANCE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
 		public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields) {

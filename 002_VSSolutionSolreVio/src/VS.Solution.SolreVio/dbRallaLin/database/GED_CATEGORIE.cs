@@ -71,7 +71,7 @@ namespace RallaLin.database
         #endregion
         #region constructor
         public GED_CATEGORIE(DbDataReader reader) : base(reader) { }
-        public GED_CATEGORIE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public GED_CATEGORIE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         #endregion
 
         #region constructor

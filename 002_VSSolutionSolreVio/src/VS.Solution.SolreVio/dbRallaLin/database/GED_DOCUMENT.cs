@@ -76,7 +76,7 @@ namespace RallaLin.database
         #endregion
         #region constructor
         public GED_DOCUMENT(DbDataReader reader) : base(reader) { }
-        public GED_DOCUMENT(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public GED_DOCUMENT(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         #endregion
 
         #region constructor

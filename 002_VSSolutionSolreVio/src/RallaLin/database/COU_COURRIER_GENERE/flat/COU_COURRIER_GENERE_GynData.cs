@@ -68,7 +68,7 @@ namespace RallaLin.database
         public COU_COURRIER_GENERE(Connexion pCnx) : base(pCnx) { }
         public COU_COURRIER_GENERE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public COU_COURRIER_GENERE(DbDataReader reader) : base(reader) { }
-        public COU_COURRIER_GENERE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public COU_COURRIER_GENERE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public COU_COURRIER_GENERE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
 

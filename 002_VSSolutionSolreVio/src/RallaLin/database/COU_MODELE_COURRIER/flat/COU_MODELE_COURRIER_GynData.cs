@@ -71,7 +71,7 @@ namespace RallaLin.database
         public COU_MODELE_COURRIER(Connexion pCnx) : base(pCnx) { }
         public COU_MODELE_COURRIER(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public COU_MODELE_COURRIER(DbDataReader reader) : base(reader) { }
-        public COU_MODELE_COURRIER(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public COU_MODELE_COURRIER(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public COU_MODELE_COURRIER(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
 

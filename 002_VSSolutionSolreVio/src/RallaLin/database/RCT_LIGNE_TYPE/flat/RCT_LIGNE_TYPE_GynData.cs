@@ -70,7 +70,7 @@ namespace RallaLin.database
         public RCT_LIGNE_TYPE(Connexion pCnx) : base(pCnx) { }
         public RCT_LIGNE_TYPE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public RCT_LIGNE_TYPE(DbDataReader reader) : base(reader) { }
-        public RCT_LIGNE_TYPE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_LIGNE_TYPE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_LIGNE_TYPE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
 

@@ -64,7 +64,7 @@ namespace RallaLin.database
         public RCT_MODE_REGLEMENT(Connexion pCnx) : base(pCnx) { }
         public RCT_MODE_REGLEMENT(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public RCT_MODE_REGLEMENT(DbDataReader reader) : base(reader) { }
-        public RCT_MODE_REGLEMENT(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_MODE_REGLEMENT(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_MODE_REGLEMENT(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
 

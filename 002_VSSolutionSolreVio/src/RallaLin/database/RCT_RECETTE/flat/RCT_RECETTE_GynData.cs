@@ -75,7 +75,7 @@ namespace RallaLin.database
         public RCT_RECETTE(Connexion pCnx) : base(pCnx) { }
         public RCT_RECETTE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public RCT_RECETTE(DbDataReader reader) : base(reader) { }
-        public RCT_RECETTE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_RECETTE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_RECETTE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
 

@@ -67,7 +67,7 @@ namespace RallaLin.database
         public RCT_RECETTE_TYPE(Connexion pCnx) : base(pCnx) { }
         public RCT_RECETTE_TYPE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public RCT_RECETTE_TYPE(DbDataReader reader) : base(reader) { }
-        public RCT_RECETTE_TYPE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public RCT_RECETTE_TYPE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public RCT_RECETTE_TYPE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
         #endregion
 

@@ -62,7 +62,7 @@ namespace RallaLin.database
 
         public ANT_ALLERGIE(DbDataReader reader) : base(reader) { }
 
-        public ANT_ALLERGIE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public ANT_ALLERGIE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 
         public ANT_ALLERGIE(Connexion pCnx, DbDataReader reader, Dictionary<string,int> fields) : base(pCnx, reader, fields) { }
 

@@ -50,7 +50,7 @@ namespace RallaLin.database
 
         public ANT_ANTECEDENT(DbDataReader reader) : base(reader) { }
 
-        public ANT_ANTECEDENT(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public ANT_ANTECEDENT(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 
         public ANT_ANTECEDENT(Connexion pCnx, DbDataReader reader, Dictionary<string,int> fields) : base(pCnx, reader, fields) { }
 

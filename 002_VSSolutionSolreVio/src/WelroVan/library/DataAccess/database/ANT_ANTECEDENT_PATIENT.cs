@@ -56,7 +56,7 @@ namespace RallaLin.database
 
         public ANT_ANTECEDENT_PATIENT(DbDataReader reader) : base(reader) { }
 
-        public ANT_ANTECEDENT_PATIENT(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public ANT_ANTECEDENT_PATIENT(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 
         public ANT_ANTECEDENT_PATIENT(Connexion pCnx, DbDataReader reader, Dictionary<string,int> fields) : base(pCnx, reader, fields) { }
 

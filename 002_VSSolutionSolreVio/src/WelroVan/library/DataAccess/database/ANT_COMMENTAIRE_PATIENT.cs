@@ -65,7 +65,7 @@ namespace RallaLin.database
 
         public ANT_COMMENTAIRE_PATIENT(DbDataReader reader) : base(reader) { }
 
-        public ANT_COMMENTAIRE_PATIENT(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public ANT_COMMENTAIRE_PATIENT(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 
         public ANT_COMMENTAIRE_PATIENT(Connexion pCnx, DbDataReader reader, Dictionary<string,int> fields) : base(pCnx, reader, fields) { }
 

@@ -63,7 +63,7 @@ namespace RallaLin.database
 
         public ANT_PATHOLOGIE(DbDataReader reader) : base(reader) { }
 
-        public ANT_PATHOLOGIE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public ANT_PATHOLOGIE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 
         public ANT_PATHOLOGIE(Connexion pCnx, DbDataReader reader, Dictionary<string,int> fields) : base(pCnx, reader, fields) { }
 

@@ -51,7 +51,7 @@ namespace RallaLin.database
 
         public ANT_TC_ANTECEDENT_CLASSE(DbDataReader reader) : base(reader) { }
 
-        public ANT_TC_ANTECEDENT_CLASSE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public ANT_TC_ANTECEDENT_CLASSE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
 
         public ANT_TC_ANTECEDENT_CLASSE(Connexion pCnx, DbDataReader reader, Dictionary<string,int> fields) : base(pCnx, reader, fields) { }
 

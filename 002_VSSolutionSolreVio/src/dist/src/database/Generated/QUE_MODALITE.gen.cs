@@ -36,7 +36,7 @@ namespace RallaLin.database
         public QUE_MODALITE(Connexion pCnx) : base(pCnx) { }
         public QUE_MODALITE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public QUE_MODALITE(DbDataReader reader) : base(reader) { }
-        public QUE_MODALITE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public QUE_MODALITE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public QUE_MODALITE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields)

@@ -51,7 +51,7 @@ namespace RallaLin.database
         public QUE_QUESTION(Connexion pCnx) : base(pCnx) { }
         public QUE_QUESTION(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public QUE_QUESTION(DbDataReader reader) : base(reader) { }
-        public QUE_QUESTION(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public QUE_QUESTION(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public QUE_QUESTION(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields)

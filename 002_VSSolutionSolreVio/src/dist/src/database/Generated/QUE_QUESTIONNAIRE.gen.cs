@@ -46,7 +46,7 @@ namespace RallaLin.database
         public QUE_QUESTIONNAIRE(Connexion pCnx) : base(pCnx) { }
         public QUE_QUESTIONNAIRE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public QUE_QUESTIONNAIRE(DbDataReader reader) : base(reader) { }
-        public QUE_QUESTIONNAIRE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public QUE_QUESTIONNAIRE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public QUE_QUESTIONNAIRE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields)

@@ -33,7 +33,7 @@ namespace RallaLin.database
         public QUE_REPONSE_DATE(Connexion pCnx) : base(pCnx) { }
         public QUE_REPONSE_DATE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public QUE_REPONSE_DATE(DbDataReader reader) : base(reader) { }
-        public QUE_REPONSE_DATE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public QUE_REPONSE_DATE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public QUE_REPONSE_DATE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields)

@@ -32,7 +32,7 @@ namespace RallaLin.database
         public QUE_REPONSE_OUVERTE(Connexion pCnx) : base(pCnx) { }
         public QUE_REPONSE_OUVERTE(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public QUE_REPONSE_OUVERTE(DbDataReader reader) : base(reader) { }
-        public QUE_REPONSE_OUVERTE(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public QUE_REPONSE_OUVERTE(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public QUE_REPONSE_OUVERTE(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields)

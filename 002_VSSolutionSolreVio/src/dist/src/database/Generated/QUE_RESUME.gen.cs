@@ -39,7 +39,7 @@ namespace RallaLin.database
         public QUE_RESUME(Connexion pCnx) : base(pCnx) { }
         public QUE_RESUME(Connexion pCnx, int pkID) : base(pCnx, pkID) { }
         public QUE_RESUME(DbDataReader reader) : base(reader) { }
-        public QUE_RESUME(Connexion pCnx, DbDataReader reader) : base(reader) { }
+        public QUE_RESUME(Connexion pCnx, DbDataReader reader) : base(pCnx, reader) { }
         public QUE_RESUME(Connexion pCnx, DbDataReader reader, Dictionary<string, int> fields) : base(pCnx, reader, fields) { }
 
         public override bool loadFromReader(DbDataReader reader, Dictionary<string, int> fields)
