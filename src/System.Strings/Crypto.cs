@@ -29,7 +29,6 @@ namespace System.Strings
         public static string Encrypt(string value)
         {
             string result = string.Empty;
-            string valueToEncrypt = value;
             List<Byte> bytes = new List<byte>();
             int index;
             
@@ -37,7 +36,7 @@ namespace System.Strings
                 var random = new Random();
                 index = random.Next(0, 10); // quelle table prendre parmi les 10 dispo, et parmi toutes les possibilités
                 bytes.Add((byte)shuffleMap[index][0]);
-                foreach(char c in valueToEncrypt){
+                foreach(char c in value){
                     int newCharIndex = shuffleMap[index].IndexOf(c);
                     bytes.Add((byte)newCharIndex);
                 }
@@ -61,17 +60,16 @@ namespace System.Strings
          * Sortie      : le résultat décodé sous forme de string
          * ********************************************************** 
          */
-        public static string Decrypt(string valuee)
+        public static string Decrypt(string value)
         {
             string result = string.Empty;
             int whichTable = -1;
             try{
-                List<Byte> bytes = Convert.FromBase64String(valuee).ToList();
+                List<Byte> bytes = Convert.FromBase64String(value).ToList();
 
                 // On teste les 10 tables (vérif beginning et ending), pour savoir si la table utilisée pour encoder fait partie des 10
-                char ch;
                 for (int i = 0; i <= 9; i++){
-                    if ((byte)shuffleMap[i][0] == bytes[0] && i.ToString() == ((ch = (char)bytes[bytes.Count - 1]).ToString()))
+                    if ((byte)shuffleMap[i][0] == bytes[0] && i.ToString() == ((char)bytes[bytes.Count - 1]).ToString())
                     {whichTable = i; break;}
                 }
 
@@ -81,7 +79,7 @@ namespace System.Strings
                 bytes.RemoveAt(bytes.Count - 1);
                 bytes.RemoveAt(0);
                 foreach (byte b in bytes){
-                    result += shuffleMap[whichTable][(int)b];
+                    result += shuffleMap[whichTable][b];
                 }
 
             }

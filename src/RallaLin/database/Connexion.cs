@@ -192,32 +192,32 @@ namespace RallaLin.database {
         }
 
         public DbParameter CreateParameter(string fieldName, object value) {
-            DbParameter so = Factory.CreateParameter();
-            so.ParameterName = "@" + fieldName;
+            DbParameter param = Factory.CreateParameter();
+            param.ParameterName = "@" + fieldName;
 
             if (value.GetType() == typeof(int)) {
-                so.DbType = DbType.Int32;
+                param.DbType = DbType.Int32;
             } else if (value.GetType().BaseType == typeof(Enum)) {
-                so.DbType = DbType.Int32;
+                param.DbType = DbType.Int32;
             } else if (value.GetType() == typeof(string)) {
-                so.DbType = DbType.String;
+                param.DbType = DbType.String;
             } else if (value.GetType() == typeof(decimal)) {
-                so.DbType = DbType.Decimal;
+                param.DbType = DbType.Decimal;
             } else if (value.GetType() == typeof(DateTime)) {
-                so.DbType = DbType.DateTime;
+                param.DbType = DbType.DateTime;
             } else if (value.GetType() == typeof(bool)) {
-                so.DbType = DbType.Boolean;
+                param.DbType = DbType.Boolean;
             }
-            so.Value = value;
-            return so;
+            param.Value = value;
+            return param;
         }
 
         public DbParameter CreateParameter(string fieldName, object value, DbType fieldType) {
-            DbParameter so = Factory.CreateParameter();
-            so.ParameterName = "@" + fieldName;
-            so.DbType = fieldType;
-            so.Value = value;
-            return so;
+            DbParameter param = Factory.CreateParameter();
+            param.ParameterName = "@" + fieldName;
+            param.DbType = fieldType;
+            param.Value = value;
+            return param;
         }
 
         public DbTransaction BeginTransaction() {

@@ -59,7 +59,7 @@ namespace RallaLin.database
         {
         }
         #endregion
-        #region constructortvc
+        #region constructor
 
         public GED_CATEGORIE(Connexion pCnx) : base(pCnx)
         {

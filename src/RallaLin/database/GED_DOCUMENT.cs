@@ -64,7 +64,7 @@ namespace RallaLin.database
         {
         }
         #endregion
-        #region constructortvc
+        #region constructor
 
         public GED_DOCUMENT(Connexion pCnx) : base(pCnx)
         {

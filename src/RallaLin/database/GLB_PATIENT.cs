@@ -554,7 +554,6 @@ namespace RallaLin.database
                 rtfBox.SelectedText = ("née " +nom_naissance).Trim();
             rtfBox.SelectedText = " le " + date_naissance.ToString("dd/MM/yyyy") + " (" + ageEnTexte + ")\r\n";
             rtfBox.SelectionColor = Color.Black;
-            rtfBox.SelectionColor = Color.Black;
             rtfBox.SelectionFont = new Font(rtfBox.SelectionFont.Name, 10, FontStyle.Regular);
             if ( (adresse + code_postal + ville).Length > 0 )
             {
@@ -577,8 +576,7 @@ namespace RallaLin.database
                 List<GLB_PATIENT> lP = new List<GLB_PATIENT>();
                 DbCommand cmd = cnx.Factory.CreateCommand();
                 cmd.Connection = cnx.gynCnx;
-                string req = "SELECT * FROM GLB_PATIENT WHERE CODE_PATIENT = @code_patient" ;
-                cmd.CommandText = req;
+                cmd.CommandText = "SELECT * FROM GLB_PATIENT WHERE CODE_PATIENT = @code_patient";
                 cmd.Parameters.AddRange(new DbParameter[]{
                     cnx.CreateParameter("code_patient", code_patient)
                 });

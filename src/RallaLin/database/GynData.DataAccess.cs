@@ -139,7 +139,7 @@ namespace RallaLin.database
             }
             finally
             {
-                if (reader != null) ((IDisposable)reader).Dispose();
+                if (reader != null) reader.Dispose();
             }
             return ret;
 

@@ -20,18 +20,18 @@ namespace RallaLin.database
         {
             get
             {
-                GynTableAttribute dataTable = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
-                if (dataTable == null) return 0;
-                PropertyInfo keyProperty = GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(t => t.Name == dataTable.KeyName);
+                GynTableAttribute tableAttribute = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
+                if (tableAttribute == null) return 0;
+                PropertyInfo keyProperty = GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(t => t.Name == tableAttribute.KeyName);
                 if (keyProperty == null) return 0;
                 return (int) keyProperty.GetValue(this, null);
             }
 
             set
             {
-                GynTableAttribute dataTable = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
-                if (dataTable == null) return;
-                PropertyInfo keyProperty = GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(t => t.Name == dataTable.KeyName);
+                GynTableAttribute tableAttribute = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
+                if (tableAttribute == null) return;
+                PropertyInfo keyProperty = GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(t => t.Name == tableAttribute.KeyName);
                 if (keyProperty == null) return;
                 keyProperty.SetValue(this, value, null); 
             }
@@ -45,8 +45,8 @@ namespace RallaLin.database
         {
             get
             {
-                GynTableAttribute dataTable = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
-                return dataTable != null && dataTable.InitDefaultValue;
+                GynTableAttribute tableAttribute = (GynTableAttribute)GetType().GetCustomAttributes(false).FirstOrDefault(t => t is GynTableAttribute);
+                return tableAttribute != null && tableAttribute.InitDefaultValue;
             }
         }
 
@@ -191,9 +191,8 @@ namespace RallaLin.database
                                 info.SetValue(this, (char)int.Parse(item.Element(ns + elementName).Value), null);
                             else
                             {
-                                CultureInfo invariantCulture = CultureInfo.InvariantCulture;
                                 TypeConverter converter = TypeDescriptor.GetConverter(info.PropertyType);
-                                info.SetValue(this, converter.ConvertFrom(null, invariantCulture, item.Element(ns + elementName).Value), null);
+                                info.SetValue(this, converter.ConvertFrom(null, CultureInfo.InvariantCulture, item.Element(ns + elementName).Value), null);
                             }
                         }
                     }

@@ -29,7 +29,7 @@ namespace RallaLin.database
             Dictionary<string, int> liste = new Dictionary<string, int>();
             for (int i = 0; i < reader.FieldCount; i++)
             {
-                liste.Add(reader.GetName(i).ToLower().ToString(), i);
+                liste.Add(reader.GetName(i).ToLower(), i);
             }
             return liste;
         }

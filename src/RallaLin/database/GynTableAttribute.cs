@@ -71,9 +71,9 @@ namespace RallaLin.database
             get { return value; }
         }
 
-        public GynFieldDefaultValue(object ANullValue)
+        public GynFieldDefaultValue(object ADefaultValue)
         {
-            value = ANullValue;
+            value = ADefaultValue;
         }
     }
 

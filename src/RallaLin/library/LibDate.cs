@@ -25,20 +25,20 @@ namespace RallaLin.library
         static public string ageEnClair(DateTime birthDate)
         {
             string age = "";
-            var age2 = DateTime.Now.Subtract(birthDate);
-            int ag = age2.Days / 365;
+            var diff = DateTime.Now.Subtract(birthDate);
+            int ans = diff.Days / 365;
 
-            if (ag == 0)
+            if (ans == 0)
             {
                 age = "nourrisson";
             }
-            else if (ag == 1)
+            else if (ans == 1)
             {
                 age = "un an";
             }
-            else if (ag > 1 && ag < 200)
+            else if (ans > 1 && ans < 200)
             {
-                age = ag.ToString() + " ans";
+                age = ans.ToString() + " ans";
             }
             return age;
         }

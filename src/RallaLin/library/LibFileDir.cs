@@ -99,7 +99,7 @@ namespace RallaLin.library
 
         public static string AppendBackSlash(string folderName)
         {
-            if (!folderName.EndsWith(@"\")) return folderName = folderName + @"\";
+            if (!folderName.EndsWith(@"\")) return folderName + @"\";
             return folderName;
         }
 

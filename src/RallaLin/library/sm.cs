@@ -32,10 +32,9 @@ namespace RallaLin.library
             string result = string.Empty;
             try
             {
-                string us = from;
-                int n = us.IndexOf(what);
-                if (n >= 0 && n < us.Length)
-                    result = us.Substring(n + what.Length);
+                int n = from.IndexOf(what);
+                if (n >= 0 && n < from.Length)
+                    result = from.Substring(n + what.Length);
             }
             catch
             {
@@ -47,10 +46,9 @@ namespace RallaLin.library
         {
             try
             {
-                string us = from;
-                int n = us.IndexOf(what);
+                int n = from.IndexOf(what);
                 if (n == -1) return "";
-                return us.Substring(0, n);
+                return from.Substring(0, n);
             }
             catch (Exception ex) { throw new Exception("Before:" + ex.Message); }
         }
@@ -60,9 +58,9 @@ namespace RallaLin.library
             try
             {
                 if (how <= 0 || from.Length == 0) return string.Empty;
-                int lenow = how;
-                if (lenow > from.Length) lenow = from.Length;
-                result = from.Substring(0, lenow);
+                int length = how;
+                if (length > from.Length) length = from.Length;
+                result = from.Substring(0, length);
             }
             catch (Exception ex) { throw new Exception("First:" + ex.Message); }
             return result;
@@ -103,9 +101,9 @@ namespace RallaLin.library
             try
             {
                 if (how <= 0 || from.Length == 0) return "";
-                int lenow = how;
-                if (lenow > from.Length) lenow = from.Length;
-                result = from.Substring(0, lenow);
+                int length = how;
+                if (length > from.Length) length = from.Length;
+                result = from.Substring(0, length);
             }
             catch (Exception ex) { throw ex; }
             return result;
