@@ -109,6 +109,7 @@ namespace RallaLin.Tests
             Assert.Equal(3, cnx.LookUpNumeric("ID", "PERSONNE", "NOM = 'Petit' AND NE = " + cnx.SqlDate(Quand), null));
             Assert.Equal("Dupont", cnx.LookUpString("NOM", "PERSONNE", "ID = 1", null));
             Assert.Equal("Martin", cnx.LookUpString("SELECT NOM FROM PERSONNE WHERE ID = 2", "PERSONNE", null));
+            Assert.Equal("2", cnx.LookUpString("SELECT ID FROM PERSONNE WHERE ID = 2", null));
 
             lecteur = cnx.ExecuteQuery("SELECT NOM FROM PERSONNE WHERE ID = 2", null);
             Assert.True(lecteur.Read());
@@ -128,6 +129,8 @@ namespace RallaLin.Tests
             Assert.Equal(ConnectionState.Closed, cnx.gynCnx.State);
             List<string> noms = cnx.Find(cnx.CreateCommand("SELECT NOM FROM PERSONNE ORDER BY ID"), r => r.GetString(0));
             Assert.Equal(new[] { "Dupont", "Martin", "Petit" }, noms);
+            // la connexion refermée par le lecteur de Find, les recherches de schéma la rouvrent
+            Assert.True(cnx.tableExists("PERSONNE", null));
             cnx.Close();
         }
 
@@ -154,6 +157,7 @@ namespace RallaLin.Tests
             // AddNew : la clé vient du générateur GPERSONNE sous Firebird, de l'appelant sous MySQL
             DbTransaction transac = cnx.BeginTransaction();
             ds = new DataSet();
+            Assert.False(cnx.PrepareRecordSet(ds, transac, "PERSONNE", "SELECT COUNT(*) FROM PERSONNE", out adaptateur));
             Assert.True(cnx.PrepareRecordSet(ds, transac, "PERSONNE", "SELECT * FROM PERSONNE WHERE ID = 0", out adaptateur));
             adaptateur.Fill(ds, "PERSONNE");
             int id = cnx.AddNew(adaptateur, "PERSONNE", transac, 11);
@@ -204,6 +208,10 @@ namespace RallaLin.Tests
             Assert.Equal(0, cnx.LookUpNumeric("ID", "ABSENTE", "ID = 1", null));
             Assert.Null(cnx.ExecuteQuery("SELECT ID FROM ABSENTE", null));
             Assert.Contains("absente", cnx.lastError.ToLower());
+            // les autres lectures font connaître l'erreur au lieu de rendre une liste ou un texte vides
+            Assert.ThrowsAny<DbException>(() => cnx.LookUpString("SELECT NOM FROM ABSENTE", null));
+            Assert.ThrowsAny<DbException>(() => cnx.LookUpString("NOM", "ABSENTE", "ID = 1", null));
+            Assert.Contains("absente", Assert.ThrowsAny<Exception>(() => cnx.Find(cnx.CreateCommand("SELECT ID FROM ABSENTE"), r => r.GetInt32(0))).Message.ToLower());
             Assert.ThrowsAny<DbException>(() => cnx.ExecuteNonQuery("DELETE FROM ABSENTE", null));
             cnx.Close();
 

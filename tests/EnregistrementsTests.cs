@@ -145,6 +145,9 @@ namespace RallaLin.Tests
                 ecarts.AddRange(Ecarts(rec, lu));
             }
             Assert.Empty(ecarts);
+            // ToXML omet un texte null : l'ordonnance se relit sans lui
+            ORD_ORDONNANCE ordo = new ORD_ORDONNANCE(XElement.Parse(new ORD_ORDONNANCE { code_ordonnance = 3, donnees = null, poids = 60 }.ToXML()));
+            Assert.Equal(new object[] { 3, string.Empty, 60 }, new object[] { ordo.code_ordonnance, ordo.donnees, ordo.poids });
         }
 
         [Fact]

@@ -67,6 +67,8 @@ namespace RallaLin.Tests
             Assert.Equal("30 ans", LibDate.ageEnClair(DateTime.Now.AddYears(-30)));
             Assert.Equal(string.Empty, LibDate.ageEnClair(DateTime.Now.AddYears(-250)));
             Assert.Equal(string.Empty, LibDate.ageEnClair(DateTime.Now.AddYears(2)));
+            // l'anniversaire compte, pas 365 jours par an : après dix années bissextiles, 39 ans deux jours avant les 40
+            Assert.Equal("39 ans", LibDate.ageEnClair(DateTime.Now.AddYears(-40).AddDays(2)));
 
             Assert.Equal(new DateTime(2024, 5, 13), LibDate.FirstDayOfWeekForDate(new DateTime(2024, 5, 15)));
             Assert.Equal(new DateTime(2024, 5, 13), LibDate.FirstDayOfWeekForDate(new DateTime(2024, 5, 13)));
@@ -91,11 +93,13 @@ namespace RallaLin.Tests
 
             Assert.Equal(".Txt", LibFileDir.fileExtension(@"C:\doc.v2\Compte-rendu.Txt"));
             Assert.Equal("txt", LibFileDir.fileExtension("/doc/cr.txt", false));
+            Assert.Equal(string.Empty, LibFileDir.fileExtension(@"C:\doc.v2\LISEZMOI"));
             Assert.Equal("Compte-rendu.Txt", LibFileDir.fileName(@"C:\doc.v2\Compte-rendu.Txt"));
             Assert.Equal("cr.v2", LibFileDir.fileName("/doc/cr.v2.txt", false));
             Assert.Equal(".profil", LibFileDir.fileName("/doc/.profil", false));
             Assert.Equal(@"C:\doc.v2\", LibFileDir.fileDirectory(@"C:\doc.v2\Compte-rendu.Txt"));
             Assert.Equal(string.Empty, LibFileDir.fileDirectory("cr.txt"));
+            Assert.Equal(@"C:\cr\", LibFileDir.fileDirectory(@"C:\cr\cr"));
 
             string dossier = @"C:\doc";
             LibFileDir.AppendBackSlash(ref dossier);
@@ -160,7 +164,7 @@ namespace RallaLin.Tests
             Assert.Equal("12", sm.BaseToStr(35, sm.STR_BASE));
             Assert.Equal("00012", sm.BaseToStr(35, sm.STR_BASE, 5));
             Assert.Equal(string.Empty, sm.BaseToStr(35, string.Empty, 5));
-            Assert.Equal(string.Empty, sm.BaseToStr(0, sm.STR_BASE));
+            Assert.Equal("0", sm.BaseToStr(0, sm.STR_BASE));
 
             Assert.Equal("b=c", sm.After("=", "a=b=c"));
             Assert.Equal(string.Empty, sm.After(":", "a=b"));
@@ -204,6 +208,7 @@ namespace RallaLin.Tests
             Assert.Equal(string.Empty, xml.PathValue("prenom"));
             Assert.Equal("an", xml.PathAttribute("age", "unite"));
             Assert.Equal(string.Empty, xml.PathAttribute("poids", "unite"));
+            Assert.Equal(string.Empty, xml.PathAttribute("nom", "unite"));
         }
 
         [Fact]

@@ -34,7 +34,7 @@ namespace RallaLin.database
                     }
                     catch (Exception)
                     {
-                        return String.Empty;
+                        throw;
                     }
                     if (dataset.Tables[tableName].Rows.Count == 0)
                         return String.Empty;
@@ -57,6 +57,7 @@ namespace RallaLin.database
             }
             finally
             {
+                dbDA.SelectCommand.Dispose();
                 dbDA.Dispose();
             }
         }

@@ -375,6 +375,7 @@ namespace RallaLin.database {
                     dbAdapter.DeleteCommand.Transaction = transac;
                 } catch (Exception e) {
                     lastError = e.Message;
+                    return false;
                 }
             }
             return true;
@@ -580,6 +581,7 @@ namespace RallaLin.database {
 
         public List<TEntity> Find<TEntity>(DbCommand cmd, Func<DbDataReader, TEntity> ParseObject) {
             using (DbDataReader reader = ExecuteQuery(cmd)) {
+                if (reader == null) throw new Exception(lastError);
                 List<TEntity> Lobj = new List<TEntity>();
                 while (reader.Read()) {
                     TEntity obj = ParseObject(reader);
@@ -622,6 +624,9 @@ namespace RallaLin.database {
 
         public string LookUpString(String sql, DbTransaction transac, int fieldIndex = 0) {
             String lookup = string.Empty;
+            if (gynCnx.State != ConnectionState.Open) {
+                Open();
+            }
             try {
                 using (DbCommand cmd = Factory.CreateCommand()) {
                     cmd.CommandText = sql;
@@ -629,12 +634,13 @@ namespace RallaLin.database {
                     cmd.Transaction = transac;
                     using (DbDataReader myReader = cmd.ExecuteReader()) {
                         if (myReader.Read()) {
-                            lookup = myReader.GetString(fieldIndex).Trim();
+                            lookup = Convert.ToString(myReader.GetValue(fieldIndex)).Trim();
                         }
                         myReader.Close();
                     }
                 }
             } catch (Exception) {
+                throw;
             }
 
             return lookup;

@@ -580,6 +580,7 @@ namespace RallaLin.database
                 cmd.Parameters.AddRange(new DbParameter[]{
                     cnx.CreateParameter("code_patient", code_patient)
                 });
+                using (cmd)
                 using (DbDataReader reader = cmd.ExecuteReader())
                 {
                     Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);

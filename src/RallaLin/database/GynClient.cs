@@ -102,6 +102,7 @@ namespace RallaLin.database
                 {
                     //si le chemin d'accès n'est pas renseigné dans la clé de registre
                     lastError = "Le chemin n'est pas renseigné !" + Environment.NewLine + "Vérifiez vos connexions réseau et/ou la disponibilité de votre serveur !";
+                    registryKey.Close();
                     return result;
                 }
                 registryKey.Close();

@@ -80,6 +80,7 @@ namespace RallaLin.database
             command.CommandText = "select * from ORD_ORDONNANCE where code_patient = @code_patient order by code_ordonnance";
             command.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter("code_patient", code_patient) });
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -100,6 +101,7 @@ namespace RallaLin.database
             command.CommandText = "select code_ordonnance, poids from ORD_ORDONNANCE where code_patient = @code_patient and poids is not null and poids<>0 order by code_ordonnance desc";
             command.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter("code_patient", code_patient) });
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -121,6 +123,7 @@ namespace RallaLin.database
             command.CommandText = "select code_ordonnance, taille from ORD_ORDONNANCE where code_patient = @code_patient and taille is not null and taille <>0  order by code_ordonnance desc";
             command.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter("code_patient", code_patient) });
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -142,6 +145,7 @@ namespace RallaLin.database
             command.CommandText = "select * from ORD_SOUS_ORDONNANCE where code_ordonnance = @code_ordonnance and (DATE_ARRET_TRT = '01/01/0001'  OR DATE_ARRET_TRT IS NULL) order by NO_ORDRE";
             command.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter("code_ordonnance", code_ordo) });
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -161,6 +165,7 @@ namespace RallaLin.database
             command.Connection = cnx.gynCnx;
             command.CommandText = sql;
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -181,6 +186,7 @@ namespace RallaLin.database
             command.CommandText = "select * from ORD_LIGNE_MOMENT_PRISE where code_ordonnance = @code_ordonnance order by num_ordre";
             command.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter("code_ordonnance", code_ordonnance) });
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -213,6 +219,7 @@ namespace RallaLin.database
 
             command.Parameters.AddRange(new DbParameter[] { cnx.CreateParameter("code_patient", code_patient) });
 
+            using (command)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -232,6 +239,7 @@ namespace RallaLin.database
             cmd.Connection = cnx.gynCnx;
             cmd.CommandText = "SELECT * FROM PAR_ORDO_FREQUENCE ORDER BY ordre, libelle";
 
+            using (cmd)
             using (DbDataReader reader = cmd.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);
@@ -252,6 +260,7 @@ namespace RallaLin.database
             cmd.Connection = cnx.gynCnx;
             cmd.CommandText = "SELECT * FROM PAR_ORDO_MOMENT order by HEURE, LIBELLE";
 
+            using (cmd)
             using (DbDataReader reader = cmd.ExecuteReader())
             {
                 Dictionary<string, int> fields = GynDataUtil.fieldsList(reader);

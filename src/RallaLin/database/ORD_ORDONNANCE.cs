@@ -106,14 +106,14 @@ namespace RallaLin.database
 
         public override bool loadFromXML(XElement item)
         {
-            Int32.TryParse(item.Element("code_ordonnance").Value, out this.code_ordonnance);
-            Int32.TryParse(item.Element("code_patient").Value, out this.code_patient);
-            Int32.TryParse(item.Element("code_medecin").Value, out this.code_medecin);
-            DateTime.TryParse(item.Element("date_creation").Value, out this.date_creation);
-            this.donnees = item.Element("donnees").Value;
-            Int32.TryParse(item.Element("code_ordo_type").Value, out this.code_ordo_type);
-            Int32.TryParse(item.Element("poids").Value, out this.poids);
-            Int32.TryParse(item.Element("taille").Value, out this.taille);
+            if (item.Element("code_ordonnance") != null) Int32.TryParse(item.Element("code_ordonnance").Value, out this.code_ordonnance);
+            if (item.Element("code_patient") != null) Int32.TryParse(item.Element("code_patient").Value, out this.code_patient);
+            if (item.Element("code_medecin") != null) Int32.TryParse(item.Element("code_medecin").Value, out this.code_medecin);
+            if (item.Element("date_creation") != null) DateTime.TryParse(item.Element("date_creation").Value, out this.date_creation);
+            if (item.Element("donnees") != null) this.donnees = item.Element("donnees").Value;
+            if (item.Element("code_ordo_type") != null) Int32.TryParse(item.Element("code_ordo_type").Value, out this.code_ordo_type);
+            if (item.Element("poids") != null) Int32.TryParse(item.Element("poids").Value, out this.poids);
+            if (item.Element("taille") != null) Int32.TryParse(item.Element("taille").Value, out this.taille);
             return true;
         }
     }

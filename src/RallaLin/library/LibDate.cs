@@ -25,8 +25,8 @@ namespace RallaLin.library
         static public string ageEnClair(DateTime birthDate)
         {
             string age = "";
-            var diff = DateTime.Now.Subtract(birthDate);
-            int ans = diff.Days / 365;
+            int ans = DateTime.Now.Year - birthDate.Year;
+            if (birthDate.AddYears(ans) > DateTime.Now) ans--;
 
             if (ans == 0)
             {

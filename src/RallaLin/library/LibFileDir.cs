@@ -88,6 +88,7 @@ namespace RallaLin.library
                     if (c == '.') break;
                     extensionName = c + extensionName;
                 }
+            if (!LibFileDir.fileName(fileName, true).Contains('.')) return string.Empty;
             return (includeDot ? "." : string.Empty) + extensionName;
         }
 
@@ -129,7 +130,7 @@ namespace RallaLin.library
 
         public static string fileDirectory(string fullFileName)
         {
-            return fullFileName.Replace(fileName(fullFileName, true), string.Empty);
+            return fullFileName.Remove(fullFileName.Length - fileName(fullFileName, true).Length);
         }
 
         // Détermine si un fichier est verouillé

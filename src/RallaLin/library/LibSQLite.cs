@@ -28,9 +28,10 @@ namespace RallaLin.library
 		{
 			SQLiteCommand select = new SQLiteCommand(pCnx);
 			select.CommandText = "SELECT " + psSelect + " as id FROM " + psFrom + " WHERE " + psWhere;
-			SQLiteDataReader reader = select.ExecuteReader();
 			DataTable dt = new DataTable();
-			dt.Load(reader);
+			using (select)
+			using (SQLiteDataReader reader = select.ExecuteReader())
+				dt.Load(reader);
 			if (dt.Rows.Count == 0)
 				return 0;
 			else if (dt.Rows[0].ItemArray[0].ToString() == "")
@@ -79,9 +80,10 @@ namespace RallaLin.library
 		{
 			SQLiteCommand select = new SQLiteCommand(pCnx);
 			select.CommandText = "SELECT " + psSelect + " as id FROM " + psFrom + " WHERE " + psWhere;
-			SQLiteDataReader reader = select.ExecuteReader();
 			DataTable dt = new DataTable();
-			dt.Load(reader);
+			using (select)
+			using (SQLiteDataReader reader = select.ExecuteReader())
+				dt.Load(reader);
 			if (dt.Rows.Count == 0)
 				return string.Empty;
 			else if (dt.Rows[0].ItemArray[0].ToString() == "")
@@ -95,9 +97,10 @@ namespace RallaLin.library
 			string result = "";
 			SQLiteCommand select = new SQLiteCommand(pCnx);
 			select.CommandText = "SELECT " + psSelect + " as id FROM " + psFrom + " WHERE " + psWhere;
-			SQLiteDataReader reader = select.ExecuteReader();
 			DataTable dt = new DataTable();
-			dt.Load(reader);
+			using (select)
+			using (SQLiteDataReader reader = select.ExecuteReader())
+				dt.Load(reader);
 			foreach (DataRow dr in dt.Rows)
 			{
 				result += dr.ItemArray[0].ToString() + ",";

@@ -22,7 +22,7 @@ namespace RallaLin.library
             if (xel == null)
                 return string.Empty;
 
-            return xel.Attribute(attribute).Value;
+            return xel.Attribute(attribute) == null ? string.Empty : xel.Attribute(attribute).Value;
         }
         public static int PathValue(this XElement node, string path, int defaultValue)
         {

@@ -16,12 +16,12 @@ namespace RallaLin.library
             int iValue = Value;
             string Ret = string.Empty;
 
-            while (iValue > 0)
+            do
             {
                 int CharPos = iValue % lBase;
                 iValue = iValue / lBase;
                 Ret = Key[CharPos].ToString() + Ret;
-            }
+            } while (iValue > 0);
             if (Digits != 0) Ret = Ret.PadLeft(Digits, Key[0]);
 
             return Ret;
