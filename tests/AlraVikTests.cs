@@ -116,15 +116,15 @@ namespace RallaLin.Tests
         }
 
         [Theory]
-        [InlineData("-action=worklist", true)]
-        [InlineData("-action=worklist -code_patient=1", false)]
-        public void worklist_sans_code_patient_ou_sans_source_ini_journalise_une_erreur(string arguments, bool avecSource)
+        [InlineData("-action=worklist", true, "**** ERROR worklist **** ")]
+        [InlineData("-action=worklist -code_patient=1", false, "**** ERROR worklist **** Le fichier [")]
+        public void worklist_sans_code_patient_ou_sans_source_ini_journalise_une_erreur(string arguments, bool avecSource, string erreur)
         {
             NouvelleSource(Serveurs.MySql);
             Connexion worklist = NouvelleWorklist();
             string dossier = Dossier(Serveurs.MySql, avecSource);
 
-            Assert.Contains("**** ERROR worklist ****", Lancer(dossier, arguments));
+            Assert.Contains(erreur, Lancer(dossier, arguments));
             Assert.Equal(0, NbLignes(worklist));
             worklist.Close();
         }

@@ -20,14 +20,14 @@ namespace AlraVik
             {
 
                 RallaLin.database.GynClient srceClient = new RallaLin.database.GynClient();
-                srceClient.loadClientConfig(Application.StartupPath + "\\source.ini");
+                if (!srceClient.loadClientConfig(Application.StartupPath + "\\source.ini")) throw new Exception(srceClient.lastError);
                 RallaLin.database.Connexion cnxSrce = new Connexion();
                 cnxSrce.connectionString = srceClient.ConnectionString;
                 cnxSrce.DatabaseProvider = srceClient.DatabaseProvider;
                 cnxSrce.SetLastInsertIdCommand(srceClient.DataBaseType);
 
                 RallaLin.database.GynClient destClient = new RallaLin.database.GynClient();
-                destClient.loadClientConfig(Application.StartupPath + "\\dest.ini");
+                if (!destClient.loadClientConfig(Application.StartupPath + "\\dest.ini")) throw new Exception(destClient.lastError);
                 RallaLin.database.Connexion cnxDest = new Connexion();
                 cnxDest.connectionString = destClient.ConnectionString;
                 cnxDest.SetLastInsertIdCommand(destClient.DataBaseType);
